@@ -188,16 +188,20 @@ namespace ArrangeLine
         {
             for (int i = 0; i < BOARD_SIZE; i++)
             {
+                Console.Write(getDiskNo(i));
                 switch (i)
                 {
                     case 2:
+                        Console.WriteLine();
                         break;
                     case 5:
+                        Console.WriteLine();
                         break;
                     default:
                         break;
                 }
             }
+            Console.WriteLine();
         }
         public void writePos()
         {
@@ -206,7 +210,9 @@ namespace ArrangeLine
             foreach (object o in list)
             {
                 int pos = (int)o;
+                Console.Write(pos + " ");
             }
+            Console.WriteLine();
         }
     }
 }

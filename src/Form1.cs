@@ -40,6 +40,7 @@ namespace ArrangeLine
             {
                 return false;
             }
+            board.writeTable();
             board.turn();
             board.update(board.player);
             return true;
@@ -51,6 +52,7 @@ namespace ArrangeLine
         /// </summary>
         private int choose()
         {
+            board.writePos();
             int best = -1;
             int bestScore = int.MinValue;
             foreach (object o in board.getBlankPos())

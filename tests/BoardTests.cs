@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -67,6 +69,25 @@ namespace ArrangeLine.Tests
         public void EvaluatorWeighsPairPatterns(string codes, int score)
         {
             Assert.Equal(score, new Evaluation().evaluator(board(codes)));
+        }
+
+        [Fact]
+        public void WriteTableAndWritePosTraceTheBoard()
+        {
+            TextWriter stdout = Console.Out;
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                board("300040000").writeTable();
+                board("300040000").writePos();
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+            }
+            Assert.Equal(new[] { "300", "040", "000", "1 2 3 5 6 7 8 ", "" },
+                         output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.None));
         }
     }
 }
