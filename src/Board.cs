@@ -144,8 +144,7 @@ namespace ArrangeLine
                 return false;
             }
             log.RemoveAt(log.Count - 1);
-            Disc[] disc = new Disc[BOARD_SIZE];
-            disc = (Disc[])log[log.Count-1];
+            Disc[] disc = (Disc[])log[log.Count-1];
             disc.CopyTo(table, 0);
             // Each undo also flips the player once.
             turn();
@@ -205,8 +204,7 @@ namespace ArrangeLine
         }
         public void writePos()
         {
-            ArrayList list = new ArrayList();
-            list = this.getBlankPos();
+            ArrayList list = getBlankPos();
             foreach (object o in list)
             {
                 int pos = (int)o;
