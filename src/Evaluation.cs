@@ -55,14 +55,11 @@ namespace ArrangeLine
             // LNo must have at least 8 rows of 3 board positions each, one row per line.
             for (int lineNo = 0; lineNo < 8; lineNo++)
             { // c1c1c2のバージョン
-                Disc d01 = board.getDisk(board.LNo[lineNo, 0]);
-                if (d01.color == c1)
+                if (board.getDisk(board.LNo[lineNo, 0]).color == c1)
                 {
-                    Disc d02 = board.getDisk(board.LNo[lineNo, 1]);
-                    if (d02.color == c1)
+                    if (board.getDisk(board.LNo[lineNo, 1]).color == c1)
                     {
-                        Disc d03 = board.getDisk(board.LNo[lineNo, 2]);
-                        if (d03.color == c2)
+                        if (board.getDisk(board.LNo[lineNo, 2]).color == c2)
                         {
                             // Only the two c1 pieces are summed. For example, a 2 and a 3 match,
                             // but a 1 and a 3 do not.
@@ -74,14 +71,11 @@ namespace ArrangeLine
                     }
                 }
                 // c1c2c1のバージョン
-                Disc d04 = board.getDisk(board.LNo[lineNo, 0]);
-                if (d04.color == c1)
+                if (board.getDisk(board.LNo[lineNo, 0]).color == c1)
                 {
-                    Disc d05 = board.getDisk(board.LNo[lineNo, 1]);
-                    if (d05.color == c2)
+                    if (board.getDisk(board.LNo[lineNo, 1]).color == c2)
                     {
-                        Disc d06 = board.getDisk(board.LNo[lineNo, 2]);
-                        if (d06.color == c1)
+                        if (board.getDisk(board.LNo[lineNo, 2]).color == c1)
                         {
                             if (board.getDisk(board.LNo[lineNo, 0]).num + board.getDisk(board.LNo[lineNo, 2]).num == 5)
                             { // 対象ライン発見。
@@ -91,14 +85,11 @@ namespace ArrangeLine
                     }
                 }
                 // c2c1c1のバージョン
-                Disc d07 = board.getDisk(board.LNo[lineNo, 0]);
-                if (d07.color == c2)
+                if (board.getDisk(board.LNo[lineNo, 0]).color == c2)
                 {
-                    Disc d08 = board.getDisk(board.LNo[lineNo, 1]);
-                    if (d08.color == c1)
+                    if (board.getDisk(board.LNo[lineNo, 1]).color == c1)
                     {
-                        Disc d09 = board.getDisk(board.LNo[lineNo, 2]);
-                        if (d09.color == c1)
+                        if (board.getDisk(board.LNo[lineNo, 2]).color == c1)
                         {
                             if (board.getDisk(board.LNo[lineNo, 1]).num + board.getDisk(board.LNo[lineNo, 2]).num == 5)
                             { // 対象ライン発見。
@@ -118,14 +109,11 @@ namespace ArrangeLine
         {
             for (int lineNo = 0; lineNo < 8; lineNo++)
             { // c1c1の直後にc2が１を置けば勝つ、のバージョン
-                Disc d01 = board.getDisk(board.LNo[lineNo, 0]);
-                if (d01.color == c1)
+                if (board.getDisk(board.LNo[lineNo, 0]).color == c1)
                 {
-                    Disc d02 = board.getDisk(board.LNo[lineNo, 1]);
-                    if (d02.color == c1)
+                    if (board.getDisk(board.LNo[lineNo, 1]).color == c1)
                     {
-                        Disc d03 = board.getDisk(board.LNo[lineNo, 2]);
-                        if (d03.color == c2)
+                        if (board.getDisk(board.LNo[lineNo, 2]).color == c2)
                         {
                             if (board.getDisk(board.LNo[lineNo, 0]).num + board.getDisk(board.LNo[lineNo, 1]).num == 5)
                             { // 対象ライン発見。
@@ -140,14 +128,11 @@ namespace ArrangeLine
                     }
                 }
                 // c1c2c1のバージョン
-                Disc d04 = board.getDisk(board.LNo[lineNo, 0]);
-                if (d04.color == c1)
+                if (board.getDisk(board.LNo[lineNo, 0]).color == c1)
                 {
-                    Disc d05 = board.getDisk(board.LNo[lineNo, 1]);
-                    if (d05.color == c2)
+                    if (board.getDisk(board.LNo[lineNo, 1]).color == c2)
                     {
-                        Disc d06 = board.getDisk(board.LNo[lineNo, 2]);
-                        if (d06.color == c1)
+                        if (board.getDisk(board.LNo[lineNo, 2]).color == c1)
                         {
                             if (board.getDisk(board.LNo[lineNo, 0]).num + board.getDisk(board.LNo[lineNo, 2]).num == 5)
                             { // 対象ライン発見。
@@ -160,14 +145,11 @@ namespace ArrangeLine
                     }
                 }
                 // c2c1c1のバージョン
-                Disc d07 = board.getDisk(board.LNo[lineNo, 0]);
-                if (d07.color == c2)
+                if (board.getDisk(board.LNo[lineNo, 0]).color == c2)
                 {
-                    Disc d08 = board.getDisk(board.LNo[lineNo, 1]);
-                    if (d08.color == c1)
+                    if (board.getDisk(board.LNo[lineNo, 1]).color == c1)
                     {
-                        Disc d09 = board.getDisk(board.LNo[lineNo, 2]);
-                        if (d09.color == c1)
+                        if (board.getDisk(board.LNo[lineNo, 2]).color == c1)
                         {
                             if (board.getDisk(board.LNo[lineNo, 1]).num + board.getDisk(board.LNo[lineNo, 2]).num == 5)
                             { // 対象ライン発見。
